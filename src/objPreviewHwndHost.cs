@@ -1,0 +1,245 @@
+using CommonWrapper;
+using System.Runtime.InteropServices;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Interop;
+
+namespace ExporterWrapper
+{
+    /// <summary>
+    /// Callback that returns playback data
+    /// </summary>
+    public delegate ulong CallbackFunc(uint msgid, ulong param1, ulong param2);
+
+    /// <summary>
+    /// ?T?v?FMediaSelector?A???????C???E?B???h?E?????R???g???[???z?X?g
+    /// </summary>
+    public partial class CPreviewHwndHost : HwndHost
+    {
+        /// <summary>
+        /// ???ݒ?
+        /// </summary>
+        private int m_width;
+
+        /// <summary>
+        /// ?c??
+        /// </summary>
+        private int m_height;
+
+        /// <summary>
+        /// x?ʒu
+        /// </summary>
+        private int m_topLeftX;
+
+        /// <summary>
+        /// y?ʒu
+        /// </summary>
+        private int m_topLeftY;
+
+        /// <summary>
+        /// ?v???C??
+        /// </summary>
+        private IPlayControl m_pEditor;
+
+        /// <summary>
+        /// ?E?B???h?E?n???h??
+        /// </summary>
+        private unsafe HWND__* m_hWnd;
+
+        /// <summary>
+        /// ?e?E?B???h?E?n???h??
+        /// </summary>
+        private unsafe HWND__* m_hWndParent;
+
+        /// <summary>
+        /// ?f?f?[?^????????Ԃ???R?[???o?b?N?̃f???Q?[?g
+        /// </summary>
+        private CallbackFunc m_pCallbackFunc;
+        
+        /// <summary>
+        /// ?{?????[??
+        /// </summary>
+        public CVolumeControl pVolumeControl;
+        /// <summary>
+        /// Volume callback kept here after SetVolumnCallback and cleared to null in the
+        /// constructor.
+        /// </summary>
+        public IVolumeCallback m_callback;
+
+        [DllImport("user32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        private static extern unsafe bool DestroyWindow(HWND__* hWnd);
+
+        /// <summary>
+        /// ?R???X?g???N?^
+        /// </summary>
+        /// <param name="topLeftX">?x?ʒu</param>
+        /// <param name="topLeftY">y?ʒu</param>
+        /// <param name="width">???ݒ?</param>
+        /// <param name="height">?c??</param>
+        public unsafe CPreviewHwndHost(int topLeftX, int topLeftY, int width, int height)
+        {
+            m_width = width;
+            m_height = height;
+            m_topLeftX = topLeftX;
+            m_topLeftY = topLeftY;
+            m_pEditor = null;
+            m_hWnd = (HWND__*)0;
+            m_hWndParent = (HWND__*)0;
+            m_pCallbackFunc = null;
+            pVolumeControl = null;
+            m_callback = null;
+
+            // The flag stays false only if creating CVolumeControl throws, and in that case the
+            // finally block disposes the half-built host.
+            bool flag = false;
+
+            try
+            {
+                pVolumeControl = new CVolumeControl();
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    // Disposes with true, which destroys any window already made before the
+                    // exception carries on.
+                    Dispose(true);
+                }
+            }
+        }
+
+        #region ?v???C?x?[?g?E???\?b?h
+ 
+        /// <summary>
+        /// ?E?B???h?E?n???h???̔j??
+        /// </summary>
+        private unsafe void DestoryWindowPal()
+        {
+            // Copies the handle to a local first and destroys the window only if a handle exists,
+            // so a zero handle is never passed to DestroyWindow.
+            HWND__* hWnd = m_hWnd;
+            if (hWnd != null)
+            {
+                DestroyWindow(hWnd);
+            }
+        }
+
+        #endregion ?v???C?x?[?g?E???\?b?h
+  
+        #region ?p?u???b?N?E???\?b?h
+     
+		/// <summary>
+		/// ?v???C????????
+		/// </summary>
+		/// <param name="pEditor">TVideoEditor</param>
+		public void SetManagedClass(IPlayControl pEditor)
+		{
+			m_pEditor = pEditor;
+		}
+
+        /// <summary>
+		/// ?E?B???h?E?z?X?g????
+        /// </summary>
+        public unsafe void SetWindowToHandler()
+        {
+			// Does nothing until SetManagedClass has supplied an editor.
+			IPlayControl editor = this.m_pEditor;
+			if (editor != null)
+			{
+				// The player is given the window handle first, and the volume control is then
+				// bound to the same handle.
+				editor.InitPlay(this.m_hWnd, this.m_hWndParent);
+
+                //?I???u?W?F?N?g?ɓn??
+                CVolumeControl ctrl;
+                // The old volume control is uninitialised before Init is called again, so it is
+                // never bound twice.
+                ctrl = pVolumeControl;
+                //?X?V
+                if (ctrl != null)
+                {
+                    // ???̃R???g???[????j??
+                    ctrl.UnInit();
+                    // ???ݔ????̃R???g???[?????K?p
+                    pVolumeControl.Init(m_hWnd);
+                }
+			}
+		}
+
+
+        /// <summary>
+		/// ?f?f?[?^????????Ԃ???R?[???o?b?N???Z?b?g
+        /// </summary>
+		/// <param name="callback">?f?f?[?^?????{???C?P?[?V?????R?[???o?b?N??????羗</param>
+        public void SetCallback(CallbackFunc callback)
+        {
+            // The delegate is held in a field so the garbage collector does not collect it while
+            // native code may still call it.
+            m_pCallbackFunc = callback;
+        }
+
+        /// <summary>
+		/// ???R???[?_???ؑ֔???????̃R?[???o?b?N???Z?b?g
+        /// </summary>
+        /// <param name="callback">??????????{???C?P?[?V?????R?[???o?b?N??????羗/param>
+        public void SetVolumnCallback(IVolumeCallback callback)
+        {
+            m_callback = callback;
+        }
+        #endregion ?p?u???b?N?E???\?b?h
+
+
+        #region ?伮???\?b?h
+    
+        /// <summary>
+        /// ?E?B???h?E?n???h???̔j???̗v??
+        /// </summary>
+        /// <param name="p"></param>
+        protected override void DestroyWindowCore(HandleRef p)
+        {
+        }
+
+        /// <summary>
+        /// ?ʒu???ύX?????Ƃ??ɌĂ΂??
+        /// </summary>
+        /// <param name="rcBoundingBox"></param>
+        protected override void OnWindowPositionChanged(Rect rcBoundingBox)
+        {
+            // Only passes the call to the base class; size and position stay with HwndHost.
+            base.OnWindowPositionChanged(rcBoundingBox);
+        }
+        #endregion ?伮???\?b?h
+
+        #region ?f?X?g???N?^?E?t?@?C?i???C?U
+            /// <summary>
+            /// ???\?[?XRelease?p
+            /// </summary>
+            /// <param name="disposing">?O????̃???o?̒????̃n???h????????[?X?ɂ??邩?ǂ???</param>
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+            {
+                // On an explicit Dispose the native window is destroyed first, and the base class
+                // still releases in finally even if that throws.
+                if (disposing)
+                {
+                    try
+                    {
+                        DestoryWindowPal();
+                    }
+                    finally
+                    {
+                        base.Dispose(true);
+                    }
+                }
+                else
+                {
+                    // From the finalizer only the base class releases; the native window is not
+                    // touched here.
+                    base.Dispose(false);
+                }
+            }
+ 
+        #endregion ?f?X?g???N?^?E?t?@?C?i???C?U
+    }
+}
