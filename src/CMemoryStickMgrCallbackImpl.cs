@@ -1,0 +1,9 @@
+namespace ExporterWrapper
+{
+    /// <summary>
+    /// Native callback class that CMemoryStickMgrWrapper holds by pointer
+    /// </summary>
+    internal struct CMemoryStickMgrCallbackImpl
+    {
+    }
+}
