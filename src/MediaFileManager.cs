@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Runtime.InteropServices;
 
 namespace ExporterWrapper
@@ -64,6 +66,40 @@ namespace ExporterWrapper
                 m_instance = new MediaFileManager();
             }
             return m_instance;
+        }
+
+        /// <summary>
+        /// Opens a picture file: false, with nothing held, where it can't be read as a picture.
+        /// A JPG or JPEG file that holds Exif data also gets its Exif reader.
+        /// </summary>
+        public unsafe bool Open(string fileName)
+        {
+            InnerRelease();
+
+            TImage* image = (TImage*)NativeModule.New((uint)sizeof(TImage));
+            if (!image->Open(fileName))
+            {
+                NativeModule.Delete((void*)image);
+                return false;
+            }
+            m_pImageConverter = image;
+
+            string extension = Path.GetExtension(fileName).TrimStart('.');
+            if (string.Equals(extension, JPG, StringComparison.OrdinalIgnoreCase)
+                || string.Equals(extension, JPEG, StringComparison.OrdinalIgnoreCase))
+            {
+                TExifFile* exif = (TExifFile*)NativeModule.New((uint)sizeof(TExifFile));
+                if (exif->Open(fileName))
+                {
+                    m_exif = exif;
+                    m_isExifFile = true;
+                }
+                else
+                {
+                    NativeModule.Delete((void*)exif);
+                }
+            }
+            return true;
         }
 
         /// <summary>
@@ -146,6 +182,18 @@ namespace ExporterWrapper
                 // InnerRelease runs only on the finalizer path, when disposing is false.
                 InnerRelease();
             }
+        }
+
+        /// <summary>
+        /// Frees the picture and its Exif reader
+        /// </summary>
+        private unsafe void InnerRelease()
+        {
+            NativeModule.Delete((void*)m_pImageConverter);
+            m_pImageConverter = null;
+            NativeModule.Delete((void*)m_exif);
+            m_exif = null;
+            m_isExifFile = false;
         }
 
         #endregion ?v???C?x?[?g?E???\?b?h
