@@ -1,0 +1,17 @@
+using CommonWrapper;
+using ExporterWrapper;
+using Xunit;
+
+namespace ExporterWrapperTests
+{
+    public class VideoProfileTests
+    {
+        [Fact]
+        public void GetVideoProfileReturnsTheProfileTheHostSet()
+        {
+            CommonAPIWrapper.MediaFileWrapper.VideoProfile = 7u;
+
+            Assert.Equal(7u, CFileExporterWrapper.GetVideoProfile());
+        }
+    }
+}
