@@ -1,4 +1,5 @@
 using CommonWrapper;
+using System;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
@@ -69,6 +70,13 @@ namespace ExporterWrapper
         [DllImport("user32.dll")]
         [return: MarshalAs(UnmanagedType.Bool)]
         private static extern unsafe bool DestroyWindow(HWND__* hWnd);
+
+        [DllImport("user32.dll", CharSet = CharSet.Unicode)]
+        private static extern unsafe HWND__* CreateWindowEx(int dwExStyle, string lpClassName, string lpWindowName,
+            int dwStyle, int x, int y, int nWidth, int nHeight, HWND__* hWndParent, IntPtr hMenu, IntPtr hInstance, IntPtr lpParam);
+
+        private const int WS_CHILD = 0x40000000;
+        private const int WS_VISIBLE = 0x10000000;
 
         /// <summary>
         /// ?R???X?g???N?^
@@ -193,6 +201,18 @@ namespace ExporterWrapper
 
         #region ?伮???\?b?h
     
+        /// <summary>
+        /// Creates the preview child window under the parent that WPF hands in
+        /// </summary>
+        /// <param name="hwndParent">Parent window</param>
+        protected override unsafe HandleRef BuildWindowCore(HandleRef hwndParent)
+        {
+            m_hWndParent = (HWND__*)hwndParent.Handle;
+            m_hWnd = CreateWindowEx(0, "static", "", WS_CHILD | WS_VISIBLE,
+                m_topLeftX, m_topLeftY, m_width, m_height, m_hWndParent, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
+            return new HandleRef(this, (IntPtr)m_hWnd);
+        }
+
         /// <summary>
         /// ?E?B???h?E?n???h???̔j???̗v??
         /// </summary>
