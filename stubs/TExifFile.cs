@@ -1,6 +1,6 @@
 // Replacement for the native image library's TExifFile: it reads the file's Exif data with
-// MetadataExtractor and keeps whether there is any and the orientation tag, 1 where the tag is
-// absent. Allocated with NativeModule.New.
+// MetadataExtractor: whether there is any, and the orientation tag that it keeps, 1 where the tag
+// is absent. Allocated with NativeModule.New.
 using System.IO;
 using System.Linq;
 using MetadataExtractor;
@@ -8,7 +8,6 @@ using MetadataExtractor.Formats.Exif;
 
 internal struct TExifFile
 {
-    public bool hasExif;
     public int orientation;
 
     /// <summary>
@@ -16,7 +15,7 @@ internal struct TExifFile
     /// </summary>
     internal bool Open(string fileName)
     {
-        hasExif = false;
+        bool hasExif = false;
         orientation = 1;
         try
         {
