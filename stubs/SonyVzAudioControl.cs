@@ -1,6 +1,7 @@
 // Stand-in for the native audio-mixer class of the system (a device). It keeps the master level
 // and mute in the process, static like the one device it stands for, and answers true to every
-// call. It holds no instance field, so it stays within the 4 bytes that CVolumeControl allocates for it.
+// call. It holds no instance field, so it stays within the 4 bytes that CVolumeControl allocates
+// for it.
 internal unsafe struct SonyVzAudioControl
 {
     private static int s_masterVolume;
