@@ -177,11 +177,8 @@ namespace ExporterWrapper
         /// <param name="disposing">?O????̃???o?̒????̃n???h????????[?X?ɂ??邩?ǂ???</param>
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (!disposing)
-            {
-                // InnerRelease runs only on the finalizer path, when disposing is false.
-                InnerRelease();
-            }
+            // Both an explicit Dispose and the finalizer path free the native objects.
+            InnerRelease();
         }
 
         /// <summary>
