@@ -51,13 +51,13 @@ namespace ExporterWrapper
         /// <returns>????????????̃|?C???^方</returns>
         private unsafe UInt16* GetUnmanagedString(string s)
         {
-            UInt16* unProductName = null;
+            UInt16* unmanagedString = null;
 
             try
             {
                 // StringToHGlobalAuto allocates unmanaged memory that the caller must free with
                 // Marshal.FreeHGlobal.
-                unProductName = (UInt16*)(void*)Marshal.StringToHGlobalAuto(s);
+                unmanagedString = (UInt16*)(void*)Marshal.StringToHGlobalAuto(s);
             }
             catch (ArgumentException e)
             {
@@ -66,7 +66,7 @@ namespace ExporterWrapper
 
             // Returns null when an ArgumentException was caught; an out-of-memory error is not
             // caught here and still reaches the caller.
-            return unProductName;
+            return unmanagedString;
         }
 
         #endregion ?v???C?x?[?g?E???\?b?h

@@ -29,13 +29,13 @@ namespace ExporterWrapper
 		/// <returns>????????惉?j?R?[?h??????|?C???^</returns>
         private unsafe UInt16* GetUnmanagedString(string s)
         {
-            UInt16* unProductCode = null;
+            UInt16* unmanagedString = null;
 
             try
             {
                 // StringToHGlobalAuto allocates unmanaged memory that the caller owns and has to
                 // free with Marshal.FreeHGlobal.
-                unProductCode = (UInt16*)(void*)Marshal.StringToHGlobalAuto(s);
+                unmanagedString = (UInt16*)(void*)Marshal.StringToHGlobalAuto(s);
             }
             catch (ArgumentException e)
             {
@@ -43,7 +43,7 @@ namespace ExporterWrapper
             }
             // Returns null if the string could not be marshalled, so callers must check before
             // use.
-            return unProductCode;
+            return unmanagedString;
         }
 
         #endregion ?v???C?x?[?g?E???\?b?h

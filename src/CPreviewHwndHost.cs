@@ -98,18 +98,18 @@ namespace ExporterWrapper
             pVolumeControl = null;
             m_callback = null;
 
-            // The flag stays false only if creating CVolumeControl throws, and in that case the
+            // This stays false only if creating CVolumeControl throws, and in that case the
             // finally block disposes the half-built host.
-            bool flag = false;
+            bool constructed = false;
 
             try
             {
                 pVolumeControl = new CVolumeControl();
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     // Disposes with true, which destroys any window already made before the
                     // exception carries on.

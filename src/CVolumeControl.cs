@@ -54,16 +54,16 @@ namespace ExporterWrapper
         public int GetVolume(int* pValue)
         {
             // The output is zeroed first, so a failed read yields 0.
-            int num = 1;
+            int result = 1;
             *pValue = 0;
             SonyVzAudioControl* p = m_pSonyVzAudioControl;
             if (p != null && p->GetVolume(pValue))
-                num = 0;
-            return num;
+                result = 0;
+            return result;
         }
         public int SetVolume(int lValue)
         {
-            int num1 = 1;
+            int result = 1;
             // Clamps to 0..100; for example, 150 becomes 100 and -5 becomes 0.
             if (lValue > 100)
                 lValue = 100;
@@ -71,16 +71,16 @@ namespace ExporterWrapper
                 lValue = 0;
             SonyVzAudioControl* p = m_pSonyVzAudioControl;
             if (p != null && p->SetMasterVolume(lValue))
-                num1 = 0;
-            return num1;
+                result = 0;
+            return result;
         }
         public int SetMute([MarshalAs(UnmanagedType.U1)]bool bIsMute)
         {
-            int num = 1;
+            int result = 1;
             SonyVzAudioControl* p = m_pSonyVzAudioControl;
             if (p != null && p->SetMute(bIsMute))
-                num = 0;
-            return num;
+                result = 0;
+            return result;
         }
         public int GetMute(bool* pIsMute)
         {
