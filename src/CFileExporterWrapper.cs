@@ -57,7 +57,7 @@ namespace ExporterWrapper
             {
                 // StringToHGlobalAuto allocates unmanaged memory that the caller must free with
                 // Marshal.FreeHGlobal.
-                unmanagedString = (UInt16*)(void*)Marshal.StringToHGlobalAuto(s);
+                unmanagedString = (UInt16*)Marshal.StringToHGlobalAuto(s);
             }
             catch (ArgumentException e)
             {

@@ -42,7 +42,7 @@ namespace ExporterWrapper
             {
                 // The returned block is unmanaged and stays allocated until the caller frees it
                 // with Marshal.FreeHGlobal.
-                unmanagedString = (UInt16*)(void*)Marshal.StringToHGlobalAuto(s);
+                unmanagedString = (UInt16*)Marshal.StringToHGlobalAuto(s);
             }
             catch (ArgumentException)
             {

@@ -35,7 +35,7 @@ namespace ExporterWrapper
             {
                 // StringToHGlobalAuto allocates unmanaged memory that the caller owns and has to
                 // free with Marshal.FreeHGlobal.
-                unmanagedString = (UInt16*)(void*)Marshal.StringToHGlobalAuto(s);
+                unmanagedString = (UInt16*)Marshal.StringToHGlobalAuto(s);
             }
             catch (ArgumentException e)
             {

@@ -92,8 +92,8 @@ namespace ExporterWrapper
             m_topLeftX = topLeftX;
             m_topLeftY = topLeftY;
             m_pEditor = null;
-            m_hWnd = (HWND__*)0;
-            m_hWndParent = (HWND__*)0;
+            m_hWnd = null;
+            m_hWndParent = null;
             m_pCallbackFunc = null;
             pVolumeControl = null;
             m_callback = null;
@@ -161,15 +161,13 @@ namespace ExporterWrapper
 				editor.InitPlay(this.m_hWnd, this.m_hWndParent);
 
                 //?I???u?W?F?N?g?ɓn??
-                CVolumeControl ctrl;
                 // The old volume control is uninitialised before Init is called again, so it is
                 // never bound twice.
-                ctrl = pVolumeControl;
                 //?X?V
-                if (ctrl != null)
+                if (pVolumeControl != null)
                 {
                     // ???̃R???g???[????j??
-                    ctrl.UnInit();
+                    pVolumeControl.UnInit();
                     // ???ݔ????̃R???g???[?????K?p
                     pVolumeControl.Init(m_hWnd);
                 }

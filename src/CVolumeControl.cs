@@ -19,13 +19,13 @@ namespace ExporterWrapper
             try
             {
                 // A null allocation leaves the field null, so every method then reports failure.
-                s = p != null ? p->Construct() : (SonyVzAudioControl*)null;
+                s = p != null ? p->Construct() : null;
                 constructed = true;
             }
             finally
             {
                 if (!constructed)
-                    NativeModule.Delete((void*)p);
+                    NativeModule.Delete(p);
             }
             m_pSonyVzAudioControl = s;
         }
@@ -35,7 +35,7 @@ namespace ExporterWrapper
             if (p != null)
             {
                 p->Destruct();
-                NativeModule.Delete((void*)p);
+                NativeModule.Delete(p);
             }
             m_pSonyVzAudioControl = null;
         }
@@ -99,7 +99,7 @@ namespace ExporterWrapper
                 if (p != null)
                 {
                     p->Destruct();
-                    NativeModule.Delete((void*)p);
+                    NativeModule.Delete(p);
                 }
                 // Nulling the field makes a repeated Dispose do nothing.
                 m_pSonyVzAudioControl = null;

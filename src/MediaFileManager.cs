@@ -79,7 +79,7 @@ namespace ExporterWrapper
             TImage* image = (TImage*)NativeModule.New((uint)sizeof(TImage));
             if (!image->Open(fileName))
             {
-                NativeModule.Delete((void*)image);
+                NativeModule.Delete(image);
                 return false;
             }
             m_pImageConverter = image;
@@ -96,7 +96,7 @@ namespace ExporterWrapper
                 }
                 else
                 {
-                    NativeModule.Delete((void*)exif);
+                    NativeModule.Delete(exif);
                 }
             }
             return true;
@@ -186,9 +186,9 @@ namespace ExporterWrapper
         /// </summary>
         private unsafe void InnerRelease()
         {
-            NativeModule.Delete((void*)m_pImageConverter);
+            NativeModule.Delete(m_pImageConverter);
             m_pImageConverter = null;
-            NativeModule.Delete((void*)m_exif);
+            NativeModule.Delete(m_exif);
             m_exif = null;
             m_isExifFile = false;
         }
