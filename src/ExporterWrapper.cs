@@ -773,33 +773,23 @@ public enum powerStatus
         public string source;
     }
 
-    /// <summary>
-    /// Each whole level number, such as "1_", is split across lines before its "=". The values
-    /// still run 0 to 14 in order, with -1 for unknown.
-    /// </summary>
     public enum ExDrpAvcLevel
     {
         ExDrpAvcLevelUnknown=-1,
-        ExDrpAvcLevel1_
-
-        =0,
+        ExDrpAvcLevel1_=0,
         ExDrpAvcLevel1_1=1,
         ExDrpAvcLevel1_2=2,
         ExDrpAvcLevel1_3=3,
-        ExDrpAvcLevel2_
-        =4,
+        ExDrpAvcLevel2_=4,
         ExDrpAvcLevel2_1=5,
         ExDrpAvcLevel2_2=6,
-        ExDrpAvcLevel3_
-        =7,
+        ExDrpAvcLevel3_=7,
         ExDrpAvcLevel3_1=8,
         ExDrpAvcLevel3_2=9,
-        ExDrpAvcLevel4_
-        =10,
+        ExDrpAvcLevel4_=10,
         ExDrpAvcLevel4_1=11,
         ExDrpAvcLevel4_2=12,
-        ExDrpAvcLevel5_
-        =13,
+        ExDrpAvcLevel5_=13,
         ExDrpAvcLevel5_1=14,
     };
 
