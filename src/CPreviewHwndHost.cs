@@ -153,12 +153,11 @@ namespace ExporterWrapper
         public unsafe void SetWindowToHandler()
         {
 			// Does nothing until SetManagedClass has supplied an editor.
-			IPlayControl editor = this.m_pEditor;
-			if (editor != null)
+			if (m_pEditor != null)
 			{
 				// The player is given the window handle first, and the volume control is then
 				// bound to the same handle.
-				editor.InitPlay(this.m_hWnd, this.m_hWndParent);
+				m_pEditor.InitPlay(m_hWnd, m_hWndParent);
 
                 //?I???u?W?F?N?g?ɓn??
                 // The old volume control is uninitialised before Init is called again, so it is
